@@ -22,8 +22,7 @@ namespace mgsSepa
         }
 
         public bool SepaErstellen(string datei, string trennzeichen, bool kopfzeile, string zielordner) {
-            var Einstellungen = ConfigurationManager.AppSettings;
-            return Schreiben(datei, trennzeichen, kopfzeile, zielordner, Einstellungen["Auftraggeber"], Einstellungen["IBAN"], Einstellungen["BIC"], "NOTPROVIDED");
+            return Schreiben(datei, trennzeichen, kopfzeile, zielordner, "", "", "", "NOTPROVIDED");
         }
 
         public bool DateiEinlesen(string datei, string trennzeichen, string zielordner, string auftraggeber, string iban, string bic, string endToEndId) {
@@ -35,11 +34,7 @@ namespace mgsSepa
                     datei = Dialog.FileName;
                 }
             }
-            var Einstellungen = ConfigurationManager.AppSettings;
-            return Schreiben(datei, trennzeichen, true, zielordner == "" ? Path.GetDirectoryName(datei) : zielordner,
-                auftraggeber == "" ? Einstellungen["Auftraggeber"] : auftraggeber,
-                iban == "" ? Einstellungen["IBAN"] : iban,
-                bic == "" ? Einstellungen["BIC"] : bic, endToEndId);
+            return Schreiben(datei, trennzeichen, true, zielordner == "" ? Path.GetDirectoryName(datei) : zielordner, auftraggeber, iban, bic, endToEndId);
         }
 
         public void BLZDownload() {
@@ -56,8 +51,12 @@ namespace mgsSepa
             return betrag.ToString("0.00", CultureInfo.InvariantCulture);
         }
 
-        // Eine Überweisung je Zeile: Name;IBAN;BIC;Betrag;Verwendungszweck
+        // Eine Überweisung je Zeile: Name;IBAN;BIC;Betrag;Verwendungszweck. Leerer Auftraggeber, IBAN, BIC: die aus der App.config.
         private bool Schreiben(string datei, string trennzeichen, bool kopfzeile, string zielordner, string auftraggeber, string iban, string bic, string endToEndId) {
+            var Einstellungen = ConfigurationManager.AppSettings;
+            auftraggeber = auftraggeber == "" ? Einstellungen["Auftraggeber"] : auftraggeber;
+            iban = iban == "" ? Einstellungen["IBAN"] : iban;
+            bic = bic == "" ? Einstellungen["BIC"] : bic;
             string[] Trenner = { trennzeichen == "Tab" ? "\t" : trennzeichen };
             string MsgId = Kundennummer + "-" + DateTime.Now.ToString("yyyyMMddHHmmss");
             try {
